@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Data;
 using 读取EXCEL;
 using System.ServiceModel;
+using EARTHLib;
 
 namespace EXCEL转KML高级模式通用版本高尔夫
 {
@@ -21,15 +22,61 @@ namespace EXCEL转KML高级模式通用版本高尔夫
             relativeToSeaFloor
         }
 
+        public Form1()
+        {
+            InitializeComponent();
+            foreach (string c in new[] { "起点经度", "起点纬度", "终点经度", "终点纬度" })
+            {
+                dataGridView1.Columns.Add(c, c);
+            }
+            LineModecomboBox1.Items.AddRange(Enum.GetNames(typeof(LineMode)));
+            LineModecomboBox1.SelectedIndex = 1;
+            camera = ge.GetCamera(1);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            r = 0;
+            timer1.Enabled = true;
+        }
+
+        private struct PointLatLng
+        {
+            public double Lng, Lat;
+        }
+
+        int r;
+        string kmldata;
+        int LongitudeColumn = 0, LatitudeColumn = 1, endLongitudeColumn = 2, endLatitudeColumn = 3;
+        const string conplacemarkname = "<Placemark><name>";
+        const string linemodend = "</altitudeMode><coordinates>";
+        const string lineplaceend = "</coordinates></LineString></Placemark>";
+        creatkml cr = new creatkml();
+        ApplicationGE ge = new ApplicationGE();
+        CameraInfoGE camera;
+        PointLatLng p1, p2;
+
+        private string creatpointname(int r)
+        {
+            return (r + 1).ToString();
+        }
+
+        private void setcam()
+        {
+            double rad = Math.PI / 180;
+            double a = Math.Pow(Math.Sin((p2.Lat - p1.Lat) * rad / 2), 2) + Math.Cos(p1.Lat * rad) * Math.Cos(p2.Lat * rad) * Math.Pow(Math.Sin((p2.Lng - p1.Lng) * rad / 2), 2);
+            camera.Range = 2 * 2 * 6371000 * Math.Asin(Math.Sqrt(a));
+            ge.SetCamera(camera, 1);
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Processes one row per tick; RowCount - 1 excludes the grid's trailing new-row
             // placeholder, and reaching it stops the timer.
             if (r < dataGridView1.RowCount - 1)
             {
-                // Only the start longitude is null-checked; the start latitude and both end
-                // columns are dereferenced without a null check, so an empty cell there throws.
-                if ((dataGridView1[LongitudeColumn, r].Value != null) &&(dataGridView1[LongitudeColumn, r].Value.ToString().Trim()!="")&& (dataGridView1[LatitudeColumn, r].Value.ToString().Trim()!=""))
+                // A row is skipped unless all four cells are filled.
+                if ((Convert.ToString(dataGridView1[LongitudeColumn, r].Value).Trim()!="") && (Convert.ToString(dataGridView1[LatitudeColumn, r].Value).Trim()!="") && (Convert.ToString(dataGridView1[endLongitudeColumn, r].Value).Trim()!="") && (Convert.ToString(dataGridView1[endLatitudeColumn, r].Value).Trim()!=""))
                 {
                     // Each coordinate is "lon,lat,height" and the two are space-separated; the
                     // same height from the numeric box is used for both ends, interpreted by the
