@@ -12,16 +12,16 @@ public class Form1Tests
     {
         var f = new Form1();
         Func<string, object> get = n => typeof(Form1).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        Action tick = () => typeof(Form1).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+        Action<string> call = n => typeof(Form1).GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
         var grid = (DataGridView)get("dataGridView1");
         grid.Rows.Add("120", "30", "122", "30");
         grid.Rows.Add("1", "2", null, "3");
         ((NumericUpDown)get("LineHightNumbericUpdown")).Value = 50;
         ((ComboBox)get("LineModecomboBox1")).SelectedIndex = 0;
         var timer = (Timer)get("timer1");
-        ((Button)get("button1")).PerformClick();
+        call("button1_Click");
         Assert.True(timer.Enabled);
-        tick();
+        call("timer1_Tick");
         string kml = File.ReadAllText("c:\\temp.kml");
         Assert.Contains("<Point><coordinates>120,30,50<", kml);
         Assert.Contains("<Point><coordinates>122,30,50<", kml);
@@ -33,9 +33,9 @@ public class Form1Tests
         Assert.Equal(121, camera.FocusPointLongitude);
         Assert.Equal(30, camera.FocusPointLatitude);
         Assert.InRange(camera.Range, 385185, 385186);
-        tick();
+        call("timer1_Tick");
         Assert.Equal(kml, File.ReadAllText("c:\\temp.kml"));
-        tick();
+        call("timer1_Tick");
         Assert.False(timer.Enabled);
     }
 }
